@@ -1,0 +1,63 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the first-place score zero-padded to five digits.
+/// </summary>
+public class Player1Score : MonoBehaviour {
+
+	string pts;
+
+	// Use this for initialization
+	void Start () {
+		pts = "0000";
+		if(Screen.width >= 2560)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 160;
+		}
+		if(Screen.width >= 1920 && Screen.width < 2560)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 120;
+		}
+		if(Screen.width >= 1600 && Screen.width < 1920)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 100;
+		}
+		if(Screen.width >= 1200 && Screen.width < 1600)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 75;
+		}
+		if(Screen.width >= 960 && Screen.width < 1200)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 60;
+		}
+		if(Screen.width <= 480)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 30;
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// The text uses pts from the previous frame before it is updated below, so the padding is
+		// one frame late; 7 shows as 00007 and 250 as 00250.
+		gameObject.GetComponent<GUIText>().text = pts + GameControl.control.a;
+
+		if(GameControl.control.a >= 10 && (GameControl.control.a < 100))
+		{
+			pts = "000";
+		}
+		if(GameControl.control.a >= 100 && (GameControl.control.a < 1000))
+		{
+			pts = "00";
+		}
+		if(GameControl.control.a >= 1000 && (GameControl.control.a < 10000))
+		{
+			pts = "0";
+		}
+		// Scores of 100000 and above keep the last padding, "".
+		if(GameControl.control.a >= 10000 && (GameControl.control.a < 100000))
+		{
+			pts = "";
+		}
+	}
+}

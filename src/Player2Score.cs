@@ -1,0 +1,62 @@
+using UnityEngine;
+
+/// <summary>
+/// Second-place score, padded to five digits the same way as Player1Score.
+/// </summary>
+public class Player2Score : MonoBehaviour {
+	
+	string pts;
+	
+	// Use this for initialization
+	void Start () {
+		pts = "0000";
+		if(Screen.width >= 2560)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 160;
+		}
+		if(Screen.width >= 1920 && Screen.width < 2560)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 120;
+		}
+		if(Screen.width >= 1600 && Screen.width < 1920)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 100;
+		}
+		if(Screen.width >= 1200 && Screen.width < 1600)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 75;
+		}
+		if(Screen.width >= 960 && Screen.width < 1200)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 60;
+		}
+		if(Screen.width <= 480)
+		{
+			gameObject.GetComponent<GUIText>().fontSize = 30;
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Padding is chosen after display, so it applies from the next frame; 42 shows as 00042.
+		gameObject.GetComponent<GUIText>().text = pts + GameControl.control.b;
+		
+		if(GameControl.control.b >= 10 && (GameControl.control.b < 100))
+		{
+			pts = "000";
+		}
+		if(GameControl.control.b >= 100 && (GameControl.control.b < 1000))
+		{
+			pts = "00";
+		}
+		if(GameControl.control.b >= 1000 && (GameControl.control.b < 10000))
+		{
+			pts = "0";
+		}
+		// Values from 100000 up keep "" and print unpadded.
+		if(GameControl.control.b >= 10000 && (GameControl.control.b < 100000))
+		{
+			pts = "";
+		}
+	}
+}
