@@ -39,7 +39,7 @@ public class Boss3Opera : MonoBehaviour {
 			StopCoroutine (danupdown ());
 			return;
 		}
-		if (g.GetComponent<Boss3> ().duoi != null) {
+		if (g.GetComponent<DauBoss3> ().duoi != null) {
 			// Speed eases back toward 2 after a leg resets it. Example: y = 0.5 at deltaTime 0.02
 			// blends by 0.01, giving 0.515.
 			y = Mathf.Lerp (y, 2, 0.5f * Time.deltaTime);
@@ -92,7 +92,7 @@ public class Boss3Opera : MonoBehaviour {
 
 		// Second route: right to x = 10, then a zig-zag between y = -4 and 4. A volley starts at
 		// each turn and the speed resets to 1.
-		if (g.GetComponent<Boss3> ().duoi == null) {
+		if (g.GetComponent<DauBoss3> ().duoi == null) {
 			y = Mathf.Lerp (y, 2, 0.5f * Time.deltaTime);
 			transform.Translate (new Vector3 (0, y * Time.deltaTime, 0));
 

@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Player ship driven by static flags so other scripts can read and set them: opera gates firing,

@@ -7,21 +7,21 @@ using System;
 internal class PlayerData
 {
     /// <summary>
-    /// Field names are the saved keys, so renaming one loses its value in existing saves.
+    /// The table GameControl saves: scores a, b, c with names a2, b2, c2, and n2 filled slots.
     /// </summary>
-    public int score;
+    public int a;
 
-    public int health;
+    public int b;
 
-    public int level;
+    public int c;
 
-    public int score2;
+    public int n2;
 
-    public string name;
+    public string a2;
 
-    public string titlePrefix;
+    public string b2;
 
-    public string titleSuffix;
+    public string c2;
 
     /// <summary>
     /// Default parameterless constructor.

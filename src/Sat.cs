@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Satellite hull that takes damage from shot tags d1 to d5; hp hits zero after 30 points of

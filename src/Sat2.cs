@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Smaller satellite: 15 hp against the same 45-wide bar, so each hp point shrinks the bar by 3.
