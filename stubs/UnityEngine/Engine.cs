@@ -83,6 +83,12 @@ namespace UnityEngine
 			LoadPending();
 		}
 
+		/// <summary>A script's exception goes to standard error, as to Unity's console, and the frame goes on.</summary>
+		internal static void Log(Exception e)
+		{
+			Console.Error.WriteLine(e.GetType().Name + ": " + e.Message + " in " + e.TargetSite?.DeclaringType?.Name + "." + e.TargetSite?.Name);
+		}
+
 		internal static bool Due(double due, int since) { return frame > since && time >= due - 1e-5; }
 
 		static List<MonoBehaviour> Scripts()

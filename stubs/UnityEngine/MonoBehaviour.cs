@@ -62,7 +62,7 @@ namespace UnityEngine
 			}
 			catch (Exception e)
 			{
-				Console.Error.WriteLine(e);
+				Engine.Log(e);
 				routines.Remove(t);
 				return;
 			}
@@ -99,7 +99,7 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				Console.Error.WriteLine(e.InnerException);
+				Engine.Log(e.InnerException);
 				return null;
 			}
 		}
