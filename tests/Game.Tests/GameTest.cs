@@ -20,6 +20,11 @@ public abstract class GameTest : IDisposable
 		Engine.Reset();
 		Chartboost.interstitials.Clear();
 		UnityEngine.Random.InitState(7);
+		Scores.score = 0;
+		HighScores.lives = 3;
+		Player.dan12345 = 0;
+		Player.timeDan = 0;
+		Player.danbool = true;
 	}
 
 	public void Dispose()
@@ -50,6 +55,52 @@ public abstract class GameTest : IDisposable
 		BoxCollider box = g.AddComponent<BoxCollider>();
 		box.size = new Vector3(size, size, 100);
 		return box;
+	}
+
+	/// <summary>The ship with its shot prefabs d1 to d4, the inactive beam d5 and blank effects.</summary>
+	protected static Player MakePlayer(float x = 0, float y = 0)
+	{
+		GameObject g = Obj("player", x, y);
+		Box(g);
+		g.AddComponent<Renderer>();
+		Player p = g.AddComponent<Player>();
+		p.dan1 = Shot("d1");
+		p.dan2 = Shot("d2");
+		p.dan3 = Shot("d3");
+		p.dan4 = Shot("d4");
+		p.dan5 = Obj("d5");
+		Box(p.dan5);
+		p.dan5.AddComponent<Dan5>().exsmall = p.exsmall = Prefab("exsmall");
+		p.dan5.SetActive(false);
+		p.explayer = Prefab("explayer");
+		p.score10 = Prefab("score10");
+		return p;
+	}
+
+	protected static GameObject Shot(string tag)
+	{
+		GameObject g = Prefab(tag);
+		Box(g, 0.2f);
+		return g;
+	}
+
+	/// <summary>The sound object, each clip named after its field.</summary>
+	protected static AudioSource Sound()
+	{
+		GameObject g = Obj("sound");
+		AudioSource audio = g.AddComponent<AudioSource>();
+		SoundSource sound = g.AddComponent<SoundSource>();
+		foreach (System.Reflection.FieldInfo f in typeof(SoundSource).GetFields())
+			if (f.FieldType == typeof(AudioClip)) f.SetValue(sound, new AudioClip(f.Name));
+		return audio;
+	}
+
+	protected static GameObject Text<T>(string tag = "Untagged") where T : Component, new()
+	{
+		GameObject g = Obj(tag);
+		g.AddComponent<GUIText>();
+		g.AddComponent<T>();
+		return g;
 	}
 
 	protected static int Count(string tag) { return GameObject.FindGameObjectsWithTag(tag).Length; }
