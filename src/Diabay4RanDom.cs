@@ -18,7 +18,7 @@ public class Diabay4RanDom : MonoBehaviour {
 		// coroutine is never cut short.
 		Destroy (this.gameObject, 3f);
 		// Reset each time a spawner starts; the wave's enemies count down from this value.
-		count = 10;
+		count = 14;
 		StartCoroutine (time());
 	}
 	

@@ -138,6 +138,7 @@ namespace UnityEngine
 			scene.Remove(g);
 			foreach (Component c in g.components)
 			{
+				c.destroyed = true;
 				if (c is MonoBehaviour m)
 				{
 					m.routines.Clear();

@@ -103,6 +103,42 @@ public abstract class GameTest : IDisposable
 		return g;
 	}
 
+	/// <summary>Fills each empty prefab field with a blank prefab tagged with the field's name.</summary>
+	protected static T Fill<T>(T script) where T : Component
+	{
+		foreach (System.Reflection.FieldInfo f in typeof(T).GetFields())
+			if (f.FieldType == typeof(GameObject) && f.GetValue(script) == null)
+			{
+				GameObject blank = Prefab(f.Name);
+				blank.AddComponent<MeshRenderer>();
+				blank.AddComponent<Animator>();
+				f.SetValue(script, blank);
+			}
+		return script;
+	}
+
+	/// <summary>A live object carrying the script, a collider and a renderer, its prefabs blank.</summary>
+	protected static T Put<T>(float x = 0, float y = 0, string tag = "Untagged") where T : Component, new()
+	{
+		GameObject g = Obj(tag, x, y);
+		Box(g, 2);
+		g.AddComponent<SphereCollider>().enabled = false;
+		g.AddComponent<MeshRenderer>();
+		return Fill(g.AddComponent<T>());
+	}
+
+	/// <summary>Shots with the tag, one a frame on the target, until it goes; how many it took.</summary>
+	protected static int Hits(GameObject target, string tag, int most = 300)
+	{
+		for (int hits = 1; hits <= most; hits++)
+		{
+			Box(Obj(tag, target.transform.position.x, target.transform.position.y), 0.5f);
+			Engine.Step(0.02f);
+			if (target == null) return hits;
+		}
+		return 0;
+	}
+
 	protected static int Count(string tag) { return GameObject.FindGameObjectsWithTag(tag).Length; }
 
 	protected static string Text(GameObject g) { return g.GetComponent<GUIText>().text; }
