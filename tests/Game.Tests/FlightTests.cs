@@ -58,4 +58,105 @@ public class FlightTests : GameTest
 			Assert.True(c == null, c.GetType().Name);
 		}
 	}
+
+	static TCarrier Carrier<TCarrier, TBody>(string field, float x, float y) where TCarrier : Component, new() where TBody : Component, new()
+	{
+		TCarrier carrier = Put<TCarrier>(x, y);
+		GameObject body = Prefab("body");
+		Box(body, 2);
+		body.AddComponent<MeshRenderer>();
+		Fill(body.AddComponent<TBody>());
+		typeof(TCarrier).GetField(field).SetValue(carrier, body);
+		return carrier;
+	}
+
+	[Fact]
+	public void CarriersFollowTheirPathsAndLeaveWithTheirBodies()
+	{
+		foreach (Func<Component> make in new Func<Component>[]
+		{
+			() => Carrier<Qv2Up, Qv2>("qv2", 15, 20.5f), () => Carrier<Qv3LeftOpera, Qv3Left>("qv3left", -27, -22), () => Carrier<Qv3RightOpera, Qv3Right>("qv3right", 31, 22),
+			() => Carrier<Qv5Opera, Qv5>("qv5", 0, 17), () => Carrier<Qv6Opera, Qv6>("qv6", -27, 8.5f), () => Carrier<Qv9, Qv9Opera>("qv9", 0, 15),
+			() => Carrier<Qv8Left, Qv8LeftOpera>("qv8", -27, 8), () => Carrier<Qv8Right, Qv8RightOpera>("qv8", 27, 7.3f),
+			() => Carrier<Qv82Left, Qv82LeftOpera>("qv82", -27, 8), () => Carrier<Qv82Right, Qv82RightOpera>("qv82", 27, 0),
+			() => Carrier<Qv83Left, Qv83LeftOpera>("qv83", -27, -8.9f), () => Carrier<Qv83Right, Qv83RightOpera>("qv83", 27, 2.4f),
+			() => Carrier<Diabay21Opera, Diabay2>("diabay1", 25, 0), () => Put<Thuyen1Opera>(-27, -9.9f), () => Put<Thuyen2Opera>(-30, -8.7f),
+		})
+		{
+			Component c = make();
+			Engine.Run(1, 0.05f);
+			Assert.True(c != null && Count("body") < 2, c.GetType().Name);
+			Engine.Run(80, 0.05f);
+			Assert.True(c == null && Count("body") == 0, c.GetType().Name);
+			Assert.Equal(0, Scores.score);
+		}
+	}
+
+	[Fact]
+	public void GunsFireTheirShotsAtTheSetTimesAndPlaces()
+	{
+		NongQv3 gun = Put<NongQv3>();
+		Engine.Run(3.6f, 0.05f);
+		Assert.Equal(0, Count("danenemy1"));
+		Engine.Run(3.8f, 0.05f);
+		Assert.Equal(3, Count("danenemy1"));
+		NongXe car = Put<NongXe>(10);
+		foreach ((float x, int shots) in new[] { (10f, 0), (9, 1), (0, 1), (-9, 2) })
+		{
+			car.transform.position = new Vector3(x, 0, 0);
+			Engine.Step(0.05f);
+			Assert.Equal(3 + shots, Count("danenemy1"));
+		}
+		NongThuyen2 boat = Put<NongThuyen2>(-8, -9);
+		foreach ((float x, int volleys) in new[] { (-8f, 0), (-6, 1), (-4, 2), (-3, 3), (0, 4), (1, 5), (20, 5) })
+		{
+			boat.transform.position = new Vector3(x, -9, 0);
+			Engine.Step(0.05f);
+			Assert.Equal((volleys, volleys, volleys), (Count("danenemy51"), Count("danenemy52"), Count("danenemy53")));
+		}
+		ThungNongOpera crate = Put<ThungNongOpera>(2, -9);
+		foreach ((float x, int volleys) in new[] { (2f, 5), (0, 6), (-5, 6) })
+		{
+			crate.transform.position = new Vector3(x, -9, 0);
+			Engine.Step(0.05f);
+			Assert.Equal(volleys, Count("danenemy53"));
+		}
+		DanThuyen1 launcher = Put<DanThuyen1>(-10, -12.5f);
+		Engine.Run(20, 0.05f);
+		Assert.Equal(4, Count("dantenlua32"));
+		Assert.False(launcher.dan.GetComponent<MeshRenderer>().enabled);
+	}
+
+	[Fact]
+	public void HomingMissilesTurnOntoThePlayer()
+	{
+		foreach (Func<Component> make in new Func<Component>[] { () => Put<Dantenlua>(15, 5), () => Put<Dantenlua2>(15, -5), () => Put<DanTenlua4>(15, 5), () => Put<DanTenlua5>(-35, 5), () => Put<DanTenlua3>(15, 8), () => Put<DanTenlua32>(-35, -8), () => Put<NongPlayer2>(3, 3) })
+		{
+			Component c = make();
+			c.transform.rotation = Quaternion.Euler(0, -90, 0);
+			Engine.Run(2, 0.02f);
+			Vector3 toTarget = GameObject.FindGameObjectWithTag(c is NongPlayer2 ? "player2" : "player").transform.position - c.transform.position;
+			Vector3 heading = c.transform.rotation * new Vector3(0, 0, 1);
+			Assert.True(heading.x * toTarget.x + heading.y * toTarget.y + heading.z * toTarget.z > 0.99f * toTarget.magnitude, c.GetType().Name);
+		}
+	}
+
+	[Fact]
+	public void SceneryScrollsHandsOnToTheNextPieceOnceAndGoes()
+	{
+		foreach ((Func<Component> make, string next) in new (Func<Component>, string)[]
+		{
+			(() => Put<Wall11>(-128), "wall2"), (() => Put<Wall2>(-88), "wall1"), (() => Put<Wall31>(-168), "wall32"),
+			(() => Put<Wall32>(-148), "wall31"), (() => Put<DuongRay>(3.5f, -11.7f), "dr"),
+		})
+		{
+			Component piece = make();
+			Engine.Run(0.6f, 0.05f);
+			Assert.Equal(0, Count(next));
+			Engine.Run(0.4f, 0.05f);
+			Assert.Equal(1, Count(next));
+			while (piece != null && Engine.Now < 200) Engine.Step(0.1f);
+			Assert.Equal(1, Count(next));
+		}
+	}
 }
