@@ -92,12 +92,24 @@ public class Qv4 : MonoBehaviour {
 		Instantiate(exqv,new Vector3(transform.position.x-2.3f,transform.position.y,0),exqv.transform.rotation);
 		}
 		
-		// d3 passes through and spawns no spark; d4 does no damage here.
+		// d3 and d4 pass through and spawn no spark.
 		if(col.tag == "d3")
 		{
 		hp-=2.5f;
 		
 		
+		if(hp <=0)
+		{
+		SoundSource.playaudio.exsmallAudio ();
+		Scores.score +=20;
+		Instantiate(exsmall,transform.position,exsmall.transform.rotation);
+		Destroy(gameObject);
+		}
+		}
+		
+		if(col.tag == "d4")
+		{
+		hp-=3;
 		if(hp <=0)
 		{
 		SoundSource.playaudio.exsmallAudio ();

@@ -48,17 +48,16 @@ public class SoundSource : MonoBehaviour {
     }
 
     /// <summary>
-    /// This method plays the shot3 clip at 0.6 volume, and shot3Audio plays shot4. Callers choose
-    /// by method name, not by clip.
+    /// This method plays the shot4 clip at 0.6 volume, and shot3Audio plays shot3 at 0.7.
     /// </summary>
     public void shot4Audio()
     {
-      GetComponent<AudioSource>().PlayOneShot(shot3,0.6f);
+      GetComponent<AudioSource>().PlayOneShot(shot4,0.6f);
     }
 	
 	public void shot3Audio()
     {
-      GetComponent<AudioSource>().PlayOneShot(shot4,0.7f);
+      GetComponent<AudioSource>().PlayOneShot(shot3,0.7f);
     }
 	
 	public void dan2Audio()

@@ -59,7 +59,7 @@ public class FlightTests : GameTest
 		}
 	}
 
-	static TCarrier Carrier<TCarrier, TBody>(string field, float x, float y) where TCarrier : Component, new() where TBody : Component, new()
+	internal static TCarrier Carrier<TCarrier, TBody>(string field, float x, float y) where TCarrier : Component, new() where TBody : Component, new()
 	{
 		TCarrier carrier = Put<TCarrier>(x, y);
 		GameObject body = Prefab("body");
