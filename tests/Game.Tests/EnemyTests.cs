@@ -66,6 +66,22 @@ public class WaveTests : GameTest
 		}
 	}
 
+	[Fact]
+	public void MembersThatLeaveGoWithTheirBodiesWithoutCountingDown()
+	{
+		(Diabay2RanDom.count, Tenlua21Time.count, Tenlua11Time.count) = (1, 1, 1);
+		Diabay21Opera flyer = Put<Diabay21Opera>(-24);
+		Tenlua2Star missile = Put<Tenlua2Star>(-23.5f, 5);
+		Tenlua11Score scorer = Put<Tenlua11Score>(-23.5f, -5);
+		missile.transform.rotation = scorer.transform.rotation = Quaternion.Euler(-90, -90, 0);
+		Box(missile.tenlua).gameObject.AddComponent<Tenlua21>();
+		Box(scorer.tenlua).gameObject.AddComponent<Tenlua11>();
+		Engine.Run(0.5f, 0.05f);
+		Assert.True(flyer == null && missile == null && scorer == null);
+		Assert.Equal(0, Count("diabay1") + Count("tenlua") + Count("star"));
+		Assert.Equal((1, 1, 1, 0), (Diabay2RanDom.count, Tenlua21Time.count, Tenlua11Time.count, Scores.score));
+	}
+
 	static GameObject Spawner<TSpawner, TLow, THigh>() where TSpawner : Component, new() where TLow : Component, new() where THigh : Component, new()
 	{
 		GameObject body = Prefab("s10");
