@@ -45,7 +45,6 @@ namespace UnityEngine
 					object value = f.GetValue(c);
 					f.SetValue(map[c], value != null && map.ContainsKey(value) ? map[value] : value);
 				}
-				((MonoBehaviour)map[c]).enabled = ((MonoBehaviour)c).enabled;
 			}
 			clone.active = source.active;
 			return clone;
