@@ -5,19 +5,15 @@ namespace ChartboostSDK
 {
 	public sealed class CBLocation
 	{
-		public static readonly CBLocation Default = new CBLocation("Default");
-		readonly string name;
-		CBLocation(string name) { this.name = name; }
-		public override string ToString() { return name; }
+		public static readonly CBLocation Default = new CBLocation();
 	}
 
 	public static class Chartboost
 	{
 		/// <summary>The locations of the interstitials asked for, in order.</summary>
 		public static readonly List<CBLocation> interstitials = new List<CBLocation>();
-		public static string appId { get; private set; }
 
-		public static void CreateWithAppId(string appId, string appSignature) { Chartboost.appId = appId; }
+		public static void CreateWithAppId(string appId, string appSignature) { }
 
 		public static void showInterstitial(CBLocation location) { interstitials.Add(location); }
 	}
