@@ -34,9 +34,9 @@ public class Boss3Opera : MonoBehaviour {
 		}
 		// Return before any GetComponent call on g, which would fail once the boss is destroyed.
 		if (g == null) {
-			StopCoroutine (danup ());
-			StopCoroutine (dandown ());
-			StopCoroutine (danupdown ());
+			StopCoroutine ("danup");
+			StopCoroutine ("dandown");
+			StopCoroutine ("danupdown");
 			return;
 		}
 		if (g.GetComponent<DauBoss3> ().duoi != null) {
@@ -108,19 +108,19 @@ public class Boss3Opera : MonoBehaviour {
 				transform.rotation = Quaternion.Euler (0, 0, 30);
 				b = 3;
 				y = 1;
-				StartCoroutine (danupdown ());
+				StartCoroutine ("danupdown");
 			}
 			if (transform.position.y >= 4 && b == 3) {
 				transform.rotation = Quaternion.Euler (0, 0, 150);
 				b = 4;
 				y = 1;
-				StartCoroutine (danup ());
+				StartCoroutine ("danup");
 			}
 			if (transform.position.y <= 0 && b == 4) {
 				transform.rotation = Quaternion.Euler (0, 0, -150);
 				b = 5;
 				y = 1;
-				StartCoroutine (danupdown ());
+				StartCoroutine ("danupdown");
 			}
 			if (transform.position.y <= -4 && b == 5) {
 				transform.rotation = Quaternion.Euler (0, 0, -30);
@@ -128,7 +128,7 @@ public class Boss3Opera : MonoBehaviour {
 				// right.
 				b = 2;
 				y = 1;
-				StartCoroutine (dandown ());
+				StartCoroutine ("dandown");
 			}
 			g.transform.position = transform.position;
 		}

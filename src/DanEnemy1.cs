@@ -16,7 +16,8 @@ public class DanEnemy1 : MonoBehaviour {
 		if (transform.position.z <= 0.7f && transform.position.z >= -0.7f)
 		{
 			gPlayer = GameObject.FindGameObjectWithTag("player");
-			transform.LookAt(gPlayer.transform);
+			// Once the player is gone the shot keeps its spawn heading.
+			if (gPlayer != null) transform.LookAt(gPlayer.transform);
 		}
 		else
 		{

@@ -44,7 +44,8 @@ public class DanTenlua3 : MonoBehaviour {
 		{
 			transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.Euler(80, 90, 0), 7 * Time.deltaTime);
 		}
-		if (a == 7)
+		// Once the player is gone the missile flies on along its heading.
+		if (a == 7 && g != null)
 		{
 			transform.LookAt(g.transform);
 		}
@@ -54,6 +55,7 @@ public class DanTenlua3 : MonoBehaviour {
 	IEnumerator time()
 	{
 		yield return new WaitForSeconds(1f);
+		if (g == null) yield break;
 		// Player to the left: 2 if the missile is at least 3 units above, 1 if less, 3 if not
 		// above. Player to the right: 4 within 2 units in x, otherwise 5.
 		if (g.transform.position.x <= transform.position.x)

@@ -44,7 +44,8 @@ public class DanTenlua32 : MonoBehaviour {
 		{
 			transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.Euler(80, 90, 0), 7 * Time.deltaTime);
 		}
-		if (a == 7)
+		// Once the player is gone the missile flies on along its heading.
+		if (a == 7 && g != null)
 		{
 			transform.LookAt(g.transform);
 		}
@@ -54,6 +55,7 @@ public class DanTenlua32 : MonoBehaviour {
 	IEnumerator time()
 	{
 		yield return new WaitForSeconds(1.5f);
+		if (g == null) yield break;
 		// Same rule as DanTenlua3, but decided after 1.5 s instead of 1 s.
 		if (g.transform.position.x <= transform.position.x)
 		{

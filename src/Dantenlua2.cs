@@ -29,7 +29,8 @@ public class Dantenlua2 : MonoBehaviour {
 		{
 			transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.Euler(10, 90, 0), 5 * Time.deltaTime);
 		}
-		if (a == 2)
+		// Once the player is gone the missile flies on along its heading.
+		if (a == 2 && g != null)
 		{
 			transform.LookAt(g.transform);
 		}
@@ -39,6 +40,7 @@ public class Dantenlua2 : MonoBehaviour {
 	IEnumerator time()
 	{
 		yield return new WaitForSeconds(0.7f);
+		if (g == null) yield break;
 		if (transform.position.x >= g.transform .position.x)
 		{
 			a = 1;

@@ -30,7 +30,7 @@ public class OperaSystem : MonoBehaviour
 			opera2=false;
 			Destroy(gPlayer.gameObject);
 		}
-		// Clearing opera also blocks the victory menu in time2.
+		// Clearing opera also blocks the victory menu in time2, even during its wait.
 		if(gPlayer==null && opera)
 		{
 			opera=false;
@@ -66,6 +66,8 @@ public class OperaSystem : MonoBehaviour
 		{
 			Instantiate(congratulation,new Vector3(0.5f,0.8f,0),Quaternion.identity);
 			yield return new WaitForSeconds(5);
+			// A game over during the wait has shown its own menu.
+			if(!opera) yield break;
 			if(Scores.score>GameControl.control.c)
 			{
 				Instantiate(savegame,new Vector3(0,0,0),Quaternion.identity);

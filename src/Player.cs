@@ -301,14 +301,12 @@ public class Player : MonoBehaviour {
 		dan5.SetActive(true); 
 	 }  		
 		  
-		  // The beam stays on only while mode 5 is active and a touch is held; on a keyboard-only
-		  // frame with mode 5, the arrow branch activates it and this line turns it off in the
-		  // same frame.
+		  // The beam stays on only while mode 5 is active and a touch or an arrow is held.
 		  if (dan12345 != 5)
 		  {
  	        dan5.SetActive(false);
 		  } 
-		  if (Input.touchCount == 0)
+		  if (Input.touchCount == 0 && !Input.GetKey(KeyCode.UpArrow) && !Input.GetKey(KeyCode.DownArrow) && !Input.GetKey(KeyCode.LeftArrow) && !Input.GetKey(KeyCode.RightArrow))
 		  {
  	        dan5.SetActive(false);
 		  } 

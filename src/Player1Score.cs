@@ -38,10 +38,6 @@ public class Player1Score : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// The text uses pts from the previous frame before it is updated below, so the padding is
-		// one frame late; 7 shows as 00007 and 250 as 00250.
-		gameObject.GetComponent<GUIText>().text = pts + GameControl.control.a;
-
 		if(GameControl.control.a >= 10 && (GameControl.control.a < 100))
 		{
 			pts = "000";
@@ -54,10 +50,11 @@ public class Player1Score : MonoBehaviour {
 		{
 			pts = "0";
 		}
-		// Scores of 100000 and above keep the last padding, "".
-		if(GameControl.control.a >= 10000 && (GameControl.control.a < 100000))
+		// Scores of 10000 and above print unpadded.
+		if(GameControl.control.a >= 10000)
 		{
 			pts = "";
 		}
+		gameObject.GetComponent<GUIText>().text = pts + GameControl.control.a;
 	}
 }

@@ -38,9 +38,6 @@ public class Player2Score : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Padding is chosen after display, so it applies from the next frame; 42 shows as 00042.
-		gameObject.GetComponent<GUIText>().text = pts + GameControl.control.b;
-		
 		if(GameControl.control.b >= 10 && (GameControl.control.b < 100))
 		{
 			pts = "000";
@@ -53,10 +50,11 @@ public class Player2Score : MonoBehaviour {
 		{
 			pts = "0";
 		}
-		// Values from 100000 up keep "" and print unpadded.
-		if(GameControl.control.b >= 10000 && (GameControl.control.b < 100000))
+		// Scores of 10000 and above print unpadded.
+		if(GameControl.control.b >= 10000)
 		{
 			pts = "";
 		}
+		gameObject.GetComponent<GUIText>().text = pts + GameControl.control.b;
 	}
 }

@@ -38,10 +38,6 @@ public class Player3Score : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Padding is picked after the text is set, so it takes effect next frame; 1234 shows as
-		// 01234.
-		gameObject.GetComponent<GUIText>().text = pts + GameControl.control.c;
-		
 		if(GameControl.control.c >= 10 && (GameControl.control.c < 100))
 		{
 			pts = "000";
@@ -54,10 +50,11 @@ public class Player3Score : MonoBehaviour {
 		{
 			pts = "0";
 		}
-		// At 100000 or more the last padding stays in use.
-		if(GameControl.control.c >= 10000 && (GameControl.control.c < 100000))
+		// Scores of 10000 and above print unpadded.
+		if(GameControl.control.c >= 10000)
 		{
 			pts = "";
 		}
+		gameObject.GetComponent<GUIText>().text = pts + GameControl.control.c;
 	}
 }

@@ -35,11 +35,12 @@ public class Qv4 : MonoBehaviour {
 		if(ScreenAndroid.screen ==4)
 		if(transform.position.x < 17.8f)
 		GetComponent<BoxCollider>().enabled = true;
-		// Searched every frame; throws if no object tagged player exists.
+		// Searched every frame.
 		gPlayer = GameObject.FindGameObjectWithTag("player");
 		// Within 13 units of the player the dive angle is chosen once: 50 to 70 or 110 to 130
 		// degrees.
-		if(transform.position.x < gPlayer.transform.position.x+13){
+		// With no player left, no dive is chosen.
+		if(gPlayer != null && transform.position.x < gPlayer.transform.position.x+13){
 		if(opera==false){
 		if(a == 0)
 		z = Random.Range(50f,70f);
@@ -58,6 +59,8 @@ public class Qv4 : MonoBehaviour {
 		
 	}
 	void OnTriggerEnter(Collider col){
+		// A kill is paid once: hits in the same step as the kill, before Destroy takes effect, do nothing.
+		if(hp <=0) return;
 		if(col.tag == "d1")
 		{
 		hp--;
@@ -120,6 +123,7 @@ public class Qv4 : MonoBehaviour {
 		}
 }
 	void OnTriggerStay(Collider col) {
+	if(hp <=0) return;
 	// d5 contact hurts one hp per 0.1 s.
 	if(col.tag == "d5" && d5opera == true)
 	{

@@ -114,6 +114,8 @@ public class Qv7 : MonoBehaviour {
 	/// d3 or 2 d4.
 	/// </summary>
 	void OnTriggerEnter (Collider col) {
+		// A kill is paid once: hits in the same step as the kill, before Destroy takes effect, do nothing.
+		if (hp <= 0) return;
 		if (col.tag == "d1") {
 			hp--;
 			Destroy (col.gameObject);
@@ -155,6 +157,7 @@ public class Qv7 : MonoBehaviour {
 	}
 
 	void OnTriggerStay (Collider col) {
+		if (hp <= 0) return;
 		// Same 0.1 s throttle on continuous d5 contact as Qv6.
 		if (col.tag == "d5" && d5opera == true) {
 			d5opera = false;

@@ -39,8 +39,6 @@ public class Scores : MonoBehaviour {
 	
 	// Pads to five digits, e.g. 50 shows as 00050. Padding only shrinks, so a lower score keeps
 	// the shorter padding.
-	GetComponent<GUIText>().text = score0 + score;
-	
 		if (score >= 10 && score < 100)
 			score0 = "000";
 		if (score >= 100 && score < 1000)
@@ -49,6 +47,7 @@ public class Scores : MonoBehaviour {
 			score0 = "0";
 		if (score >= 10000 && score < 100000)		
 			score0 = "";
+	GetComponent<GUIText>().text = score0 + score;
 
 
 	

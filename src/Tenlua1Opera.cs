@@ -49,7 +49,7 @@ public class Tenlua1Opera : MonoBehaviour {
 	gPlayer = GameObject.FindGameObjectWithTag("player");
 	// Once within 12 units of the player in x, it picks a turn once. If at least 0.3 above the
 	// player it turns to -65, otherwise to -115.
-	if (transform.position.x < gPlayer.transform.position.x + 12 && !opera)
+	if (gPlayer != null && transform.position.x < gPlayer.transform.position.x + 12 && !opera)
 	{
 	opera = true;
 

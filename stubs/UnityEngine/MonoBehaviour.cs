@@ -23,22 +23,23 @@ namespace UnityEngine
 		internal List<Timer> invokes = new List<Timer>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
-		public Coroutine StartCoroutine(IEnumerator routine)
+		public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
+
+		/// <summary>Started by name, the coroutine can be stopped by name.</summary>
+		public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Call(methodName), methodName); }
+
+		Coroutine StartCoroutine(IEnumerator routine, string methodName)
 		{
-			Timer t = new Timer { routine = routine };
+			Timer t = new Timer { routine = routine, method = methodName };
 			routines.Add(t);
 			Resume(t);
 			return new Coroutine();
 		}
 
-		public Coroutine StartCoroutine(string methodName)
+		/// <summary>Stops every coroutine of this script started by this name.</summary>
+		public void StopCoroutine(string methodName)
 		{
-			return StartCoroutine((IEnumerator)Call(methodName));
-		}
-
-		public void StopCoroutine(IEnumerator routine)
-		{
-			routines.RemoveAll(t => t.routine == routine);
+			routines.RemoveAll(t => t.method == methodName);
 		}
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate)

@@ -11,7 +11,7 @@ public class MenuTests : GameTest
 		Engine.Step(0.02f);
 		(control.a, control.a2, control.b, control.b2, control.c, control.c2) = (12345, "ann", 250, "bob", 7, "cy");
 		Engine.Step(0.02f);
-		Assert.Equal("0000250", Text(rows[3]));
+		Assert.Equal("00250", Text(rows[3]));
 		Engine.Step(0.02f);
 		Assert.Equal(new[] { "ann", "12345", "bob", "00250", "cy", "00007" }, System.Array.ConvertAll(rows, Text));
 	}

@@ -41,7 +41,7 @@ public class PlayerTests : GameTest
 	}
 
 	[Fact]
-	public void ThePowerTimerRunsOutToModeZeroAndTheBeamShowsOnlyWhileTouched()
+	public void ThePowerTimerRunsOutToModeZeroAndTheBeamShowsWhileTouchedOrAnArrowIsHeld()
 	{
 		Player p = MakePlayer();
 		(Player.dan12345, Player.timeDan) = (5, 0.5f);
@@ -53,7 +53,7 @@ public class PlayerTests : GameTest
 		Input.touchCount = 0;
 		Input.SetKey(KeyCode.UpArrow, true);
 		Engine.Step(0.1f);
-		Assert.False(p.dan5.activeSelf);
+		Assert.True(p.dan5.activeSelf);
 		Engine.Run(0.3f, 0.1f);
 		Assert.Equal((0, 0f), (Player.dan12345, Player.timeDan));
 		Player.timeDan = 500;
