@@ -18,7 +18,7 @@ public class DestroySw2 : MonoBehaviour
     /// </summary>
     private void OnMouseUp()
     {
-        Object.Destroy(gameObject);
+        Destroy(gameObject);
     }
 
     private IEnumerator time() {

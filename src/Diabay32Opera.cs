@@ -13,7 +13,7 @@ public class Diabay32Opera : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		g = (GameObject)Object.Instantiate (diabay1, this.transform.position, diabay1.transform.rotation);
+		g = (GameObject)Instantiate (diabay1, this.transform.position, diabay1.transform.rotation);
 		InvokeRepeating ("postime", 0f, 0.8f);
 	}
 	

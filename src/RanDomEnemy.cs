@@ -358,11 +358,11 @@ public class RanDomEnemy : MonoBehaviour {
 
     void qv5upr()
     {
-        Instantiate(qv5up, new Vector3(0f, 17f, 0f), Quaternion.Euler(0, 0, 0)); ;
+        Instantiate(qv5up, new Vector3(0f, 17f, 0f), Quaternion.Euler(0, 0, 0));
     }
     void qv5downr()
     {
-        Instantiate(qv5down, new Vector3(0f, -17f, 0f), Quaternion.Euler(0, 0, 0)); ;
+        Instantiate(qv5down, new Vector3(0f, -17f, 0f), Quaternion.Euler(0, 0, 0));
     }
 
 

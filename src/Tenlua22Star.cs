@@ -59,11 +59,11 @@ public GameObject danenemy2;
 	
    IEnumerator time()
   {
-	  yield return new WaitForSeconds((float)1.5);
+	  yield return new WaitForSeconds(1.5f);
 	  if(a == 0)
 	  {
 	  // Placed 2.3 units left of the missile, 1.5 seconds after spawn.
-	  Instantiate(danenemy2, new Vector3(transform.position.x - (float)2.3, transform.position.y, 0), danenemy2.transform.rotation);
+	  Instantiate(danenemy2, new Vector3(transform.position.x - 2.3f, transform.position.y, 0), danenemy2.transform.rotation);
 	  }
 	  
   }

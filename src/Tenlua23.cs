@@ -37,7 +37,7 @@ public class Tenlua23: MonoBehaviour
    IEnumerator time()
   {
 	  // After 1.05 seconds the speed drops and the rotation eases toward (-90,-90,0).
-	  yield return new WaitForSeconds((float)1.05);
+	  yield return new WaitForSeconds(1.05f);
       y = 10;
 	  position = true;
   }

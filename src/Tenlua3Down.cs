@@ -228,7 +228,7 @@ public class Tenlua3Down: MonoBehaviour
      }
  
      ro = Mathf.Lerp(ro,4,1*Time.deltaTime);
-	 transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.Euler(82,-90,0),(float)ro*Time.deltaTime);
+	 transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.Euler(82,-90,0),ro*Time.deltaTime);
  	 // Runs every frame while turning, so a new coroutine starts each frame; each one sets opera3
  	 // one second later.
  	 StartCoroutine(time());
@@ -240,7 +240,7 @@ public class Tenlua3Down: MonoBehaviour
      
 	 // Speed is applied along local -y, so the turn toward (82,-90,0) reverses the direction of
 	 // travel.
-	 transform.Translate(new Vector3(0,-(float)y*Time.deltaTime,0));
+	 transform.Translate(new Vector3(0,-y*Time.deltaTime,0));
      // After reversing the missile heads right and is destroyed past x 27.
      if(transform.position.x > 27)
      {  

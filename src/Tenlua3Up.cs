@@ -238,7 +238,7 @@ public class Tenlua3Up: MonoBehaviour
      
     
      
-	 transform.Translate(new Vector3(0,-(float)y*Time.deltaTime,0));
+	 transform.Translate(new Vector3(0,-y*Time.deltaTime,0));
      // Destroyed only at the right edge; a missile that never reaches its turning x is never
      // removed here.
      if(transform.position.x > 27)
