@@ -80,38 +80,26 @@ public class Qv6Opera : MonoBehaviour {
 			// Setting a to 2 right away blocks this branch on later frames, so the coroutine
 			// starts only once.
 			if (transform.position.y < 3 && a != 2 && a != 3) {
-				a = 1;
-				if (a == 1) {
-					a = 2;
-				}
+				a = 2;
 				StartCoroutine (time ());
 			}
 		}
 		if (b == 2) {
 			if (transform.position.y > -3 && a != 2 && a != 3) {
-				a = 1;
-				if (a == 1) {
-					a = 2;
-				}
+				a = 2;
 				StartCoroutine (time ());
 			}
 		}
 		if (b == 3) {
 			// Left-side spawns fire only after crossing the centre line, not at ±3.
 			if (transform.position.y <= 0 && a != 2 && a != 3) {
-				a = 1;
-				if (a == 1) {
-					a = 2;
-				}
+				a = 2;
 				StartCoroutine (time ());
 			}
 		}
 		if (b == 4) {
 			if (transform.position.y >= 0 && a != 2 && a != 3) {
-				a = 1;
-				if (a == 1) {
-					a = 2;
-				}
+				a = 2;
 				StartCoroutine (time ());
 			}
 		}
