@@ -7,7 +7,7 @@ using UnityEngine;
 public class Tenlua11 : MonoBehaviour {
 
 	
-	private bool position;
+	private bool above;
 	
 	private bool nghieng;
 	
@@ -15,12 +15,12 @@ public class Tenlua11 : MonoBehaviour {
 	
 	void Start () {
 	
-		// A y of exactly 0 leaves position false, so that missile tilts like a lower one.
+		// A y of exactly 0 leaves above false, so that missile tilts like a lower one.
 		if (transform.position.y > 0)
-		position = true;
+		above = true;
 		
 		if (transform.position.y < 0)
-		position = false;
+		above = false;
 		
 	}
 	
@@ -61,10 +61,10 @@ public class Tenlua11 : MonoBehaviour {
 		
 	transform.Translate(new Vector3(0,-10 * Time.deltaTime,0));
 	
-	if (nghieng && position)
+	if (nghieng && above)
 	transform.rotation = Quaternion.Lerp(transform.rotation,Quaternion.Euler(-130,-90,0),5 * Time.deltaTime);
 	
-	if (nghieng && !position)
+	if (nghieng && !above)
 	transform.rotation = Quaternion.Lerp(transform.rotation,Quaternion.Euler(-50,-90,0),5 * Time.deltaTime);
 	
 	}

@@ -2,24 +2,24 @@ using UnityEngine;
 
 public class Tenlua21: MonoBehaviour
 {
-   private bool position;   
-   private bool a;
+   private bool above;   
+   private bool nghieng;
    private bool opera = true;
 
 
 
     void Start()
     {
-   	  // Side is fixed once at spawn; y exactly 0 matches neither branch, so position stays false
+   	  // Side is fixed once at spawn; y exactly 0 matches neither branch, so above stays false
    	  // and the missile swerves as if it started below.
    	  if(transform.position.y>0)
       {
-      position = true;
+      above = true;
       }
       
       if(transform.position.y<0)
       {
-      position = false;
+      above = false;
       }	
      
     }
@@ -75,17 +75,17 @@ public class Tenlua21: MonoBehaviour
      // Moves along local -y, so the heading follows the rotation set below.
      transform.Translate(new Vector3(0,-10*Time.deltaTime,0));
      
-     if(a)
+     if(nghieng)
      {     
-     if(position)
+     if(above)
      {
  	  transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.Euler(-130,-90,0),5*Time.deltaTime);	
      }
      }
      
-     if(a)
+     if(nghieng)
      {
-     if(!position)
+     if(!above)
      {
 	 transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.Euler(-50,-90,0),5*Time.deltaTime);	
      }
@@ -101,7 +101,7 @@ public class Tenlua21: MonoBehaviour
      if(col.tag == "tenlua21" && opera)
      {
       opera=false;     
-	  a=true;	
+	  nghieng=true;	
 	 }
      }
   }
