@@ -22,11 +22,4 @@ internal class PlayerData
     public string b2;
 
     public string c2;
-
-    /// <summary>
-    /// Default parameterless constructor.
-    /// </summary>
-    public PlayerData()
-    {
-    }
 }

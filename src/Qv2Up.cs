@@ -9,12 +9,12 @@ public class Qv2Up : MonoBehaviour {
 	public GameObject qv2;
 	public GameObject extra5;
 	public GameObject exbig;
-	int a;
-	GameObject g;
 	/// <summary>
 	/// Path phases: 0 falls, 1 and 2 turn toward 180 and 0 degrees while speeding up, 3 slides left
 	/// off screen.
 	/// </summary>
+	int a;
+	GameObject g;
 	float y,ro;
 	
 	void Start () {

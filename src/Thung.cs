@@ -16,7 +16,7 @@ public class Thung : MonoBehaviour
 
     bool d5opera = true;
 
-    // Start is called before the first Updating
+    // Start is called before the first frame update
     void Start()
     {
 

@@ -15,7 +15,7 @@ public class ThungNong : MonoBehaviour
 
     bool d5opera = true;
 
-    // Start is called before the first Updating
+    // Start is called before the first frame update
     void Start()
     {
 

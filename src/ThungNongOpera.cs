@@ -10,7 +10,7 @@ public class ThungNongOpera : MonoBehaviour
     public GameObject danenemy53;
     bool opera = true;
 
-    // Start is called before the first Updating
+    // Start is called before the first frame update
     void Start()
     {
 

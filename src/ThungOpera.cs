@@ -7,7 +7,7 @@ public class ThungOpera : MonoBehaviour
 
     public GameObject extra3;
 
-    // Start is called before the first Updating
+    // Start is called before the first frame update
     void Start()
     {
 

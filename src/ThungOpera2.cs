@@ -7,7 +7,7 @@ public class ThungOpera2 : MonoBehaviour
 
     public GameObject star;
 
-    // Start is called before the first Updating
+    // Start is called before the first frame update
     void Start()
     {
 
